@@ -160,6 +160,7 @@ namespace SearchIndexCreator {
                 //Create the destination directory if it does not exist
                 if (destinationDirectory.Exists == false) {
                     destinationDirectory.Create();
+                    destinationDirectory.Refresh();
                     // Attributes are copied only when the folder is newly created.
                     destinationDirectory.Attributes = sourceDirectory.Attributes;
                 }
