@@ -11,18 +11,12 @@ using System.Windows.Forms;
 /// Loads a local HTML file and then raises DocumentCompleted from the message loop.
 /// </summary>
 public class WebBrowser {
-    private Uri url;
-
     public event WebBrowserDocumentCompletedEventHandler DocumentCompleted;
 
     public HtmlDocument Document { get; private set; }
 
     public Uri Url {
-        get {
-            return this.url;
-        }
         set {
-            this.url = value;
             HtmlAgilityPack.HtmlDocument document = new HtmlAgilityPack.HtmlDocument();
             document.Load(value.LocalPath);
             this.Document = new HtmlDocument(document);
