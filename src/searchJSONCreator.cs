@@ -69,8 +69,8 @@ namespace SearchIndexCreator {
         private void loadDocument(Object sender, WebBrowserDocumentCompletedEventArgs e) {
             HtmlDocument document = ((WebBrowser)sender).Document;
             
-            //Body text
-            String body = document.GetElementById(Properties.Resources.ElementIDBody).InnerText;
+            //Body text; a page without the body element gives an empty body
+            String body = document.GetElementById(Properties.Resources.ElementIDBody)?.InnerText;
             if (body != "" && body != null) {
                 // Line breaks become BreakMark before escaping, so getEscapedText finds no "\r\n"
                 // left to remove here.
@@ -80,6 +80,9 @@ namespace SearchIndexCreator {
 
             //Title
             String title = this.getTopicTitle(document);
+
+            //Release this page's browser
+            ((WebBrowser)sender).Dispose();
 
             //ID
             String tocID = this.getTopicID(((FileInfo)targetFileInfoList[fileCounter]));

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 /// <summary>
 /// Loads a local HTML file and then raises DocumentCompleted from the message loop.
 /// </summary>
-public class WebBrowser {
+public class WebBrowser : System.ComponentModel.Component {
     public event WebBrowserDocumentCompletedEventHandler DocumentCompleted;
 
     public HtmlDocument Document { get; private set; }

@@ -56,6 +56,18 @@ namespace SearchIndexCreator.Tests {
         }
 
         [Fact]
+        public void PageWithoutBodyIsIndexedByItsTitle() {
+            String folder = WindowDriver.NewFolder();
+            String contents = makeHelp(folder);
+            writePage(Path.Combine(contents, "tp1.html"), "<html><body><h2>One</h2></body></html>");
+            using (WindowDriver driver = new WindowDriver()) {
+                driver.ClickOK(folder);
+                Assert.Equal(new[] { "The search index has been created." }, driver.Messages);
+            }
+            Assert.Contains("{\"tocID\":\"../contents/tp1\",\"body\":\"One \",\"title\":\"One\"}", File.ReadAllText(Path.Combine(contents, "search", "search.json")));
+        }
+
+        [Fact]
         public void CommandLineFolderIsIndexed() {
             String folder = WindowDriver.NewFolder();
             String searchJSON = Path.Combine(makeHelp(folder), "search", "search.json");
