@@ -85,7 +85,7 @@ namespace SearchIndexCreator {
             ((WebBrowser)sender).Dispose();
 
             //ID
-            String tocID = this.getTopicID(((FileInfo)targetFileInfoList[fileCounter]));
+            String tocID = this.getTopicID((FileInfo)targetFileInfoList[fileCounter]);
 
             //Search body begins with the title
             body = title + Properties.Resources.BreakMark + body;
@@ -104,18 +104,16 @@ namespace SearchIndexCreator {
                 reservoir.addLast();
 
                 //Create the output file
-                String outputFolder = this.outputFolder;
-
                 TextFileCreator creator = new TextFileCreator();
 
-                String searchFolderPath = Path.Combine(outputFolder, Properties.Resources.DirectorySearch);
+                String searchFolderPath = Path.Combine(this.outputFolder, Properties.Resources.DirectorySearch);
                 String outputFilePath = Path.Combine(searchFolderPath, Properties.Resources.OutputFileName);
                 Boolean result = creator.createFile(outputFilePath, reservoir.getReservedText());
 
                 if (result) {
                     //Success
                     //proof
-                    String proofPath = Path.Combine(outputFolder, @"../../");
+                    String proofPath = Path.Combine(this.outputFolder, @"../../");
                     proofPath = Path.Combine(proofPath, Properties.Resources.FileNameProof);
                     Boolean successProof = creator.createFile(proofPath, DateTime.Now.ToString());
                     String message = "";
